@@ -1,0 +1,98 @@
+using System;
+namespace CyviRel.Common.Definitions
+{
+#pragma warning disable IDE1006
+    public class ComGuids
+    {
+        public const String UUID_STRING_MFIdentityNET = "520A2B52-D157-5ABA-AB49-C52C21B76874";
+        public const String UUID_STRING_IMFManagedReport = "AC3C3E02-F107-5461-906B-E864390629CD";
+        public const String UUID_STRING_IMFSSRSParamDataSource = "80292041-77A3-587F-A6F2-1A586F5E454C";
+        public const String UUID_STRING_MFManagedReport_TypeLib = "1DE5A5FF-75A3-5FC3-9C13-F83AA1BCF298";
+        public const String CLSID_STRING_MFReportViewer_SSRS = "B1CE1FB2-D5AA-5839-8A32-7ADEF6A10752";
+        public const String UUID_STRING_MFPDFConverter_TypeLib = "02380D95-B4B4-5E86-9AF9-E01B0360E006";
+        public const String UUID_STRING_IMFPDFConverter = "10E04F2A-3D31-5886-9888-D74F81E9EB7F";
+        public const String UUID_STRING_IMFMSGConverter = "D3C1B023-E34C-5A11-9268-577CA29389F6";
+        public const String CLSID_STRING_MFPDFConverter = "E7B649F7-14F0-54D3-A427-FE856678B1EA";
+        public const String UUID_STRING_MFPDFConverter_PDFPermissions = "D1E3E2A0-AEC0-5C7B-99D7-4C6441C28C42";
+        public const String UUID_STRING_MFPDFConverter_PDFOptions = "48BB2E63-54FA-56A4-ADFD-5B6CE5619531";
+        public const String UUID_STRING_MFVaultSettingsManager_TypeLib = "588ABF3E-8054-5D00-BCA9-262D4AC210D0";
+        public const String UUID_STRING_IMFVaultSettingsManager = "25077A18-4E84-5DFA-8B49-918E55198250";
+        public const String CLSID_STRING_MFVaultSettingsManager = "EE89061C-B84C-58FF-822B-D8D9326C295D";
+        public const String UUID_STRING_MFVaultSettingsManager_ResolveLoginAccount = "90371084-45E4-5226-8C91-31F85B333AA0";
+        public const String UUID_STRING_IMFReplicationTransport = "AD81D0BE-45F1-59B0-9579-D59DCEFF4B28";
+        public const String CLSID_STRING_MFReplicationTransport = "737FAEF1-63D3-550D-88D0-B37E75EB1E32";
+        public const String UUID_STRING_IMFReplicationPackageList = "4E155D35-3A2B-52B6-95EC-0E0ECD0572F7";
+        public const String CLSID_STRING_MFReplicationPackageList = "4789937F-F59C-5047-8426-397CEDC57BC9";
+        public const String UUID_STRING_MFReplicationTransport_ReplicationPackageInfo = "BBE00F50-19F8-5FD9-8C2C-1F141E9F7A61";
+        public const String UUID_STRING_MFReplicationPackageStatus = "A81ACE9D-8D0E-5117-B81E-FB18A7C77313";
+        public const String UUID_STRING_IMFSharedLocations = "43DADC5E-46EC-582C-A646-FEB4B3874B4E";
+        public const String UUID_STRING_MFSharedLocations_TypeLib = "1A89A255-CAB6-5E67-9A53-91FA05E9226A";
+        public const String CLSID_STRING_MFSharedLocations = "FA63A0BC-FD12-5D63-8E90-AAAFD93EB4A7";
+        public const String UUID_STRING_MFAutoCADAddInMgd_TypeLib = "EDE99167-4AED-5216-9E84-5AE07FC6C854";
+        public const String UUID_STRING_IMFClientAuthentication = "8D2DF199-3EBC-52FB-8970-87E86919497C";
+        public const String UUID_STRING_IMFServerAuthentication = "17FD1055-2F46-5511-B072-742A457A0CA7";
+        public const String UUID_STRING_IMFAuthenticationPluginBridge = "937C1EB8-9A46-57E5-8461-FA00ED111D62";
+        public const String CLSID_STRING_MFAuthenticationPluginBridge = "73132E28-5CF0-5A5F-84FC-21775F9018F7";
+        public const String UUID_STRING_MFAuthenticationProvidersCore_TypeLib = "6C2FE3A7-A00F-583B-95E1-EB7403EF15D5";
+        public const String UUID_STRING_IMFStringDictionary = "C4872258-197A-5D65-A272-7031D8593C67";
+        public const String CLSID_STRING_MFStringDictionary = "BE25B6DA-24DF-5DEE-AA0F-D9471DF80674";
+        public const String UUID_STRING_IMFStringList = "13FF13BA-D253-563D-8DE2-5B65F90ACD75";
+        public const String CLSID_STRING_MFStringList = "9F28C86F-A386-5B25-A55B-C97C919DE9D5";
+        public const String UUID_STRING_MFAuthenticationProviders_TypeLib = "12D36EAE-13DC-583D-B955-48033DF18D47";
+        public const String UUID_STRING_MFAuthenticationProvidersOAuth_TypeLib = "47A0DD90-581A-535A-BE0A-41EC2F9A606F";
+        public const String UUID_STRING_MFAuthenticationPluginBridge_TypeLib = "B27A1069-2DC1-51B6-B727-EB4F01C06F57";
+        public const String UUID_STRING_MFAuthenticationProvidersLDAP_TypeLib = "B6C67DD1-3E05-5D48-AFE8-24BC03BC6D75";
+        public const String UUID_STRING_IMFSamlLoginHelper = "F40DD81E-2EE8-5A0E-8321-29215C80522D";
+        public const String CLSID_STRING_MFSamlLoginHelper = "6BB0279D-A9EE-55E2-89F0-DCE43C1A523A";
+        public const String UUID_STRING_MFSamlLoginHelper_TypeLib = "5CB5FBC0-CA5C-5707-AB46-4BD8D0CA510C";
+        public const String UUID_STRING_MFReplicationTransport_TypeLib = "3C86FCC7-F6CA-5D0C-9D62-40BA8AF82027";
+        public const String UUID_STRING_MFSynchronizationProviders_TypeLib = "D85E59EF-160E-5E44-AACD-7A0C9722581D";
+        public const String UUID_STRING_MFSynchronizationPluginBridge_TypeLib = "506D14A6-6120-53FF-A94F-877E058EB6F1";
+        public const String CLSID_STRING_MFSynchronizationPluginBridge = "F6C25769-DC2F-51AD-8AD6-2ECFF669450B";
+        public const String UUID_STRING_IMFSynchronizationPluginBridge = "0FE5B9D8-2FE3-5E2B-8A7A-A15AE91C7E2C";
+        public const String UUID_STRING_MFSynchronizationProvidersAzureAD_TypeLib = "5E5DB38E-6B60-597F-AC67-0E7BA8D72888";
+        public const String UUID_STRING_MFSynchronizationProvidersLDAP_TypeLib = "407DF402-6077-5864-BE15-D7F9816F2BC0";
+        public const String UUID_STRING_IMFSynchronization = "9B769AF3-36DC-53D2-AFD7-6658A734A1EB";
+        public const String UUID_STRING_IMFSynchronizationStringList = "2A584081-1D57-5D87-A696-2C14F5DF66A0";
+        public const String CLSID_STRING_MFSynchronizationStringList = "FF55838C-1140-58DA-9DFE-3F7B17F6692C";
+        public const String UUID_STRING_IMFSynchronizationStringDictionary = "35B484E2-ADE8-52DE-9530-DA95410B8481";
+        public const String CLSID_STRING_MFSynchronizationStringDictionary = "C85B5684-0B66-574F-B29C-7F95E67B3A9C";
+        public const String UUID_STRING_MFSynchronization_ExternalGroupImportMode = "5DA6464E-9923-5A03-A5B8-B98515A98EA9";
+        public const String UUID_STRING_MFClientLib_TypeLib = "4B11E6A2-5878-5857-86A0-A23AD2F1CE63";
+        public const String UUID_STRING_FileExtractor_MFFileInformationExtractor_TypeLib = "BB2B91FA-6165-5EB3-BD4B-0DB487A1C85F";
+        public const String UUID_STRING_FileExtractor_FieldType = "F839B51B-E953-57D3-ADB5-B46B8D293795";
+        public const String UUID_STRING_FileExtractor_EmailImportance = "D089BE02-9948-53EA-98F9-FFE84C1028F3";
+        public const String UUID_STRING_FileExtractor_EmailSensitivity = "7FB00759-3299-53CC-BAD8-D02D7582F9B3";
+        public const String UUID_STRING_FileExtractor_FileType = "3958EA71-785B-524C-9D84-97F2FE3A3EB2";
+        public const String CLSID_STRING_FileExtractor_FileInformation = "92DE6916-2BDD-500F-856E-82BB1A0BB719";
+        public const String IID_STRING_FileExtractor_IMFFileInformation = "DDDFA86B-4478-5369-B11A-74B9D41778F4";
+        public const String CLSID_STRING_FileExtractor_FileInformationExtractor = "9C9F073A-3A03-5867-BA30-8A2825E7F316";
+        public const String IID_STRING_FileExtractor_IMFFileInformationExtractor = "B6A1C53E-0BE5-51EE-95DA-2F9C15E26155";
+        public const String UUID_STRING_FileMetadataSync_TypeLib = "3A2356F1-B9C8-5FD5-87B6-90F75C67B316";
+        public const String IID_STRING_FileMetadataSync_IFileMetadataUpdater = "52558C6D-598F-524A-A6E5-DC7756F31ECC";
+        public const String CLSID_STRING_FileMetadataSync_FileMetadataUpdater = "7461D82A-E59E-5A56-BE8B-234D25A8F978";
+        public const String UUID_STRING_MFAnalytics_TypeLib = "35F88A08-E3CE-5D63-AA82-A762992C69F2";
+        public const String UUID_STRING_MFAnalytics_TelemetryChannelMode = "95CEF79E-4D5D-5EB0-BB23-2E6EBBD53726";
+        public const String UUID_STRING_MFAnalytics_DebugLogMode = "32883F43-2411-5D50-842A-150924C4BD68";
+        public const String IID_STRING_MFAnalytics_IAnalytics = "58AF02BF-D68F-52D1-B82C-D86B9535FC66";
+        public const String CLSID_STRING_MFAnalytics_Analytics = "E78BB7FF-6652-5D30-8DB9-55191BBB7A5A";
+        public const String UUID_STRING_MFExternalMailSources_TypeLib = "4407D5CE-AA54-58A7-A543-7D8216CBEAD9";
+        public const String UUID_STRING_IExternalMailSourceAuthJson = "D8DBA5A2-1A2C-5180-924C-1144969B194B";
+        public const String UUID_STRING_IExternalMailSourceAuthFactoryJson = "75B1717C-0BB6-590D-A63C-95846550F62F";
+        public const String UUID_STRING_IExternalMailSourceJson = "E38E205E-C15A-5422-BFD0-D1BC24855A2A";
+        public const String UUID_STRING_IExternalMailSource = "2BABA090-8B21-5D1C-B124-460213E07190";
+        public const String UUID_STRING_IExternalMailSourceFactoryJson = "C16AF4A5-3FCE-54F0-8ED3-E609B6E964B4";
+        public const String UUID_STRING_IExternalMailSourceFactory = "7C4AE846-3FB0-5A16-9217-AB116F2945CE";
+        public const String CLSID_STRING_ExternalMailSourceAuthFactory = "425E3731-E018-50DB-A3F4-D1F71F29492E";
+        public const String CLSID_STRING_ExternalMailSourceAuthBasic = "D7620186-85C1-585C-8DEE-ED92188BE8F9";
+        public const String CLSID_STRING_ExternalMailSourceAuthGoogle = "BDB3BD1C-D035-5694-A8EF-E5545510A54B";
+        public const String CLSID_STRING_ExternalMailSourceAuthMicrosoft = "6A4EDA25-FDEB-52E0-AC76-D3F76D9BD545";
+        public const String CLSID_STRING_ExternalMailSourceFactory = "26881A1F-F51B-5B95-AB9D-EA6C8A0E4AB0";
+        public const String CLSID_STRING_ExternalMailSourceGoogleMail = "25402513-6567-5D67-9984-9D57835FF9E8";
+        public const String CLSID_STRING_ExternalMailSourceImap4 = "792BBB5D-2955-5084-81BA-F8F7E400191A";
+        public const String CLSID_STRING_ExternalMailSourceOffice365Online = "C22623E3-288C-54ED-9219-AE3A8AACCDC6";
+        public const String UUID_STRING_IExternalMailSourcesModule = "A36D582F-FC18-5D54-BDAE-17DC83A48E07";
+        public const String CLSID_STRING_ExternalMailSourcesModule = "310B87E7-8D56-5B9E-A922-B434EF9E0A74";
+    }
+#pragma warning restore IDE1006
+}
