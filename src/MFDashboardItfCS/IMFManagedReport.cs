@@ -1,5 +1,6 @@
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
+using CyviRel.Common.Definitions;
 namespace CyviRel.Client.MFDashboardItf
 {
 #pragma warning disable IDE1006
@@ -52,7 +53,7 @@ namespace CyviRel.Client.MFDashboardItf
         Percent
     };
 
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("AC3C3E02-F107-5461-906B-E864390629CD")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid(ComGuids.UUID_STRING_IMFManagedReport)]
     public interface IMFManagedReport
     {
         void Initialize(
@@ -80,7 +81,7 @@ namespace CyviRel.Client.MFDashboardItf
         void NotifyContextChange();
     }
 
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("80292041-77A3-587F-A6F2-1A586F5E454C")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid(ComGuids.UUID_STRING_IMFSSRSParamDataSource)]
     public interface IMFSSRSDataSource
     {
         void GetParameterValues(
